@@ -32,7 +32,7 @@ namespace ComputeSolution
                     {
                         if (double.TryParse(s[1], out y))
                         {
-                            GameEngine g = new Voice_Game.GameEngine(settings,x, y);
+                            GameEngine g = new GameEngine(settings,x, y);
                             Console.WriteLine(g.cpaOutput.ToString());
                         }
                     }
