@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using Newtonsoft;
 using Newtonsoft.Json;
 using Voice_Game;
 
